@@ -299,7 +299,8 @@ public class MapManagerR
 			curMapIndex=2;
 		}
 		
-		public void CreateMap() {			
+		public void CreateMap() {
+			GameObject.Instantiate(GetCurMap().pref);
 		}
 		
 		public void ClearAllMaps() {

@@ -53,6 +53,9 @@ public class UpgradeTjUI : MonoBehaviour {
 			CloseUT();			
 		}
 		else if("Unlock".Equals(btn_name)) {
+			if(GameR.weaponManager.UnlockGun(curTjWeapon)) {
+				UnlockWeaponCallback();
+			}
 		}
 	}
 
@@ -84,13 +87,12 @@ public class UpgradeTjUI : MonoBehaviour {
 					PlayerRManager.player.setLevelUpgrade(0.0f);
 					// Reloads labels and the bar for the new level before the bar is zeroed below.
 					ShowUpgrade2();
+					ncs=NumericalZombieModeManager.needCoinsUpgrade(PlayerRManager.player.level+1);
 					
 					GameR.gameSoundRes.PlayUpgrade();
 					
 					defenseSlider.value=0.0f;
 				}
-				// ncs still holds the price of the level just bought, so right after a level-up
-				// this shows that price rather than the next one.
 				nd.text=GameStringR.upgradeLevelNeedCoins.Replace("$",""+(PlayerRManager.player.level+1)).Replace("c",""+(int)(ncs*(1.0f-defenseSlider.value)));
 				needCoins.text=""+(int)(ncs*(1.0f-defenseSlider.value));
 				Debug.Log("ncs:"+ncs);

@@ -71,13 +71,12 @@ public class UpgradeUI : MonoBehaviour {
 					PlayerRManager.player.setLevel(PlayerRManager.player.level+1);
 					PlayerRManager.player.setLevelUpgrade(0.0f);
 					ShowUpgrade2();
+					ncs=NumericalZombieModeManager.needCoinsUpgrade(PlayerRManager.player.level+1);
 					
 					GameR.gameSoundRes.PlayUpgrade();
 					
 					defenseSlider.value=0.0f;
 				}
-				// Right after a level-up ncs is still the old level's price, so this label shows
-				// that value.
 				nd.text=GameStringR.upgradeLevelNeedCoins.Replace("$",""+(PlayerRManager.player.level+1)).Replace("c",""+(int)(ncs*(1.0f-defenseSlider.value)));
 				needCoins.text=""+(int)(ncs*(1.0f-defenseSlider.value));
 				Debug.Log("ncs:"+ncs);

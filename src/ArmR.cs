@@ -1,0 +1,6 @@
+public class ArmR {
+	/// <summary>
+	/// The arm's reach.
+	/// </summary>
+	public static float lSize;
+}

@@ -1,0 +1,3 @@
+public interface GameInterface {
+	void SetInterface(GameInterface gi);
+}
