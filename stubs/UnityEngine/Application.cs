@@ -29,7 +29,7 @@ namespace UnityEngine {
 	public class AsyncOperation {
 		String levelName;
 		bool activation = true;
-		public bool isDone;
+		public bool isDone { get; private set; }
 
 		public AsyncOperation(String levelName) {
 			this.levelName = levelName;
