@@ -132,6 +132,9 @@ public class UpgradeTjUI : MonoBehaviour {
 				if(!bU) {
 					upgradeObj.SetActive(false);
 				}
+				else {
+					upgradeObj.SetActive(true);
+				}
 			}
 
 		}
@@ -237,6 +240,7 @@ public class UpgradeTjUI : MonoBehaviour {
 		ShowMessage.msg.showMsg(GameStringR.unlockSuccessGunAndEquiped.Replace("$",w1.name));
 		
 		if(!ShowRecommandWp()) {
+			PlayerRManager.player.setLevelUpgrade(defenseSlider.value);
 			CloseUT();
 		}
 	}

@@ -174,6 +174,11 @@ public class UpgradeTests : GameTest {
 		Assert.True(ui.upgradeTjUI.activeSelf && ui.tjObj.activeSelf);
 		Assert.False(ui.upgradeObj.activeSelf);
 
+		// Opened again in zombie mode with a level to buy, the upgrade half is back.
+		GameR.modeManager.curMode = GameMode.ZombieMode;
+		ui.ShowUpgradeTj(true);
+		Assert.True(ui.upgradeObj.activeSelf);
+
 		// With the level reached and every gun unlocked it closes at once and gives the state back.
 		GameR.modeManager.curMode = GameMode.ZombieMode;
 		GameR.SetGameState(GameState.MENU);
@@ -215,13 +220,16 @@ public class UpgradeTests : GameTest {
 		Assert.Equal(1000, player.coins);
 		Assert.False(GameR.weaponManager.GetWeapon(2).bUnlock);
 
-		// Unlocking the last locked gun leaves nothing to recommend: the popup closes.
+		// Unlocking the last locked gun leaves nothing to recommend: the popup closes, keeping the
+		// partly filled bar.
 		SetUnlocked(false, true, true);
 		GameR.SetGameState(GameState.MENU);
 		ui.ShowUpgradeTj(true);
 		player.setCoins(6000);
+		ui.defenseSlider.value = 0.3f;
 		ui.UpgradeDefenseTjBtnResponse();
 		Assert.False(ui.upgradeTjUI.activeSelf);
 		Assert.Equal(GameState.MENU, GameR.gameState);
+		Assert.Equal(0.3, new PlayerR().levelUpgrade, 3);
 	}
 }
