@@ -180,7 +180,6 @@ public class UpgradeTests : GameTest {
 		Assert.True(ui.upgradeObj.activeSelf);
 
 		// With the level reached and every gun unlocked it closes at once and gives the state back.
-		GameR.modeManager.curMode = GameMode.ZombieMode;
 		GameR.SetGameState(GameState.MENU);
 		PlayerRManager.player.setLevel(6);
 		SetUnlocked(true, true, true);
