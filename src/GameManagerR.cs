@@ -137,8 +137,6 @@ public class GameManagerR {
 	/// </summary>
 	public void SetPlayerPosition() {
 		// Child names use the 1-based map index while the map list lookup subtracts one.
-		Transform t = GameObject.FindGameObjectWithTag("PlayerPosition").transform.FindChild("Map"+GameR.mapManager.GetCurMapIndex())
-			.transform.FindChild("PlayerPos"+(GangsterManagerS.curSelectLevel-1)%GameR.mapManager.GetMapByIndex(GameR.mapManager.GetCurMapIndex()-1).playerPosCount).transform;
 		Debug.Log("PlayerPos"+(GangsterManagerS.curSelectLevel-1)%GameR.mapManager.GetMapByIndex(GameR.mapManager.GetCurMapIndex()-1).playerPosCount);
 		GameObject o = GameObject.FindGameObjectWithTag("PlayerPosition").transform.FindChild("Map"+GameR.mapManager.GetCurMapIndex())
 			.transform.FindChild("PlayerPos"+(GangsterManagerS.curSelectLevel-1)%GameR.mapManager.GetMapByIndex(GameR.mapManager.GetCurMapIndex()-1).playerPosCount).gameObject;

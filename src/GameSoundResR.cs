@@ -22,13 +22,13 @@ public class GameSoundResR : MonoBehaviour {
 	public static string d="Vk";
 	void Start () {
 		gameSoundRes=this;
-		commonAudio = gameObject.AddComponent<AudioSource>() as AudioSource;
+		commonAudio = gameObject.AddComponent<AudioSource>();
 		commonAudio.loop = false;
 		commonAudio.playOnAwake = false;
 		commonAudio.volume = 1.0f;
 		commonAudio.rolloffMode = AudioRolloffMode.Linear;
 
-		commonAudio2 = gameObject.AddComponent<AudioSource>() as AudioSource;
+		commonAudio2 = gameObject.AddComponent<AudioSource>();
 		commonAudio2.loop = false;
 		commonAudio2.playOnAwake = false;
 		commonAudio2.volume = 1.0f;

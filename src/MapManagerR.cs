@@ -12,14 +12,7 @@ public class MapManagerR
 		/// <summary>
 		/// Overwritten to 2 in InitMaps, so this starting value never holds after construction.
 		/// </summary>
-		int curMapIndex1=3;
-		public int curMapIndex
-		{
-			get
-			{return curMapIndex1;}
-			set
-			{curMapIndex1=value;}
-		}
+		public int curMapIndex { get; set; } = 3;
 		public bool[] posPlayerAtUpMap1={
 			true,
 			false,

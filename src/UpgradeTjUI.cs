@@ -183,7 +183,6 @@ public class UpgradeTjUI : MonoBehaviour {
 			gunName.text=curTjW.name;
 			gunSprite.spriteName=curTjW.spriteName;
 			gunName.transform.parent.gameObject.SetActive(true);
-			string pn = GameR.weaponManager.getPayItemName((GUNS)curTjWeapon);
 			
 			// Resizes the new sprite with the reference scale taken in Start.
 			gunSprite.width = (int)(wpScaleX*gunSprite.atlas.GetSprite(gunSprite.spriteName).width);
