@@ -235,59 +235,59 @@ public class MapManagerR
 		}
 		
 		public void InitMaps() {
-			MapR mr00 = new MapR();
-			mr00.setName("中东");
-			mr00.setIndex(0);
-			mr00.setPrice(20000);
-			mr00.setSpriteName("map1");
-			mr00.playerPosCount=8;
-			mr00.setActive(true);
-			mr00.posPlayerAtUp=posPlayerAtUpMap1;
-			mr00.initMap();
-			maps.Add(mr00);
-			
 			MapR mr0 = new MapR();
-			mr0.setName("阿拉伯");
-			mr0.setIndex(1);
+			mr0.setName("中东");
+			mr0.setIndex(0);
 			mr0.setPrice(20000);
-			mr0.setSpriteName("map2");
-			mr0.playerPosCount=10;
+			mr0.setSpriteName("map1");
+			mr0.playerPosCount=8;
 			mr0.setActive(true);
-			mr0.posPlayerAtUp=posPlayerAtUpMap2;
+			mr0.posPlayerAtUp=posPlayerAtUpMap1;
 			mr0.initMap();
 			maps.Add(mr0);
 			
 			MapR mr1 = new MapR();
-			mr1.setName("平民区");
-			mr1.setIndex(2);
+			mr1.setName("阿拉伯");
+			mr1.setIndex(1);
 			mr1.setPrice(20000);
-			mr1.setSpriteName("map3");
+			mr1.setSpriteName("map2");
 			mr1.playerPosCount=10;
 			mr1.setActive(true);
-			mr1.posPlayerAtUp=posPlayerAtUpMap3;
+			mr1.posPlayerAtUp=posPlayerAtUpMap2;
 			mr1.initMap();
 			maps.Add(mr1);
 			
-				MapR mr2 = new MapR();
-				mr2.setName("广场镇");
-				mr2.setIndex(3);
-				mr2.setPrice(21000);
-				mr2.setSpriteName("map4");
-				mr2.playerPosCount=8;
-				mr2.setActive(true);
-				mr2.posPlayerAtUp=posPlayerAtUpMap4;
-				mr2.initMap();
-				maps.Add(mr2);
+			MapR mr2 = new MapR();
+			mr2.setName("平民区");
+			mr2.setIndex(2);
+			mr2.setPrice(20000);
+			mr2.setSpriteName("map3");
+			mr2.playerPosCount=10;
+			mr2.setActive(true);
+			mr2.posPlayerAtUp=posPlayerAtUpMap3;
+			mr2.initMap();
+			maps.Add(mr2);
+			
+				MapR mr3 = new MapR();
+				mr3.setName("广场镇");
+				mr3.setIndex(3);
+				mr3.setPrice(21000);
+				mr3.setSpriteName("map4");
+				mr3.playerPosCount=8;
+				mr3.setActive(true);
+				mr3.posPlayerAtUp=posPlayerAtUpMap4;
+				mr3.initMap();
+				maps.Add(mr3);
 
 				// This fifth map is never set active and reuses map 2's flags.
-				MapR mrYO = new MapR();
-				mrYO.setName("map5");
-				mrYO.setIndex(4);
-				mrYO.setPrice(22000);
-				mrYO.setSpriteName("map3t");
-				mrYO.posPlayerAtUp=posPlayerAtUpMap2;
-				mrYO.initMap();
-				maps.Add(mrYO);
+				MapR mr4 = new MapR();
+				mr4.setName("map5");
+				mr4.setIndex(4);
+				mr4.setPrice(22000);
+				mr4.setSpriteName("map3t");
+				mr4.posPlayerAtUp=posPlayerAtUpMap2;
+				mr4.initMap();
+				maps.Add(mr4);
 
 			curMapIndex=2;
 		}
