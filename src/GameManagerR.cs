@@ -138,12 +138,12 @@ public class GameManagerR {
 	public void SetPlayerPosition() {
 		// Child names use the 1-based map index while the map list lookup subtracts one.
 		Debug.Log("PlayerPos"+(GangsterManagerS.curSelectLevel-1)%GameR.mapManager.GetMapByIndex(GameR.mapManager.GetCurMapIndex()-1).playerPosCount);
-		GameObject o = GameObject.FindGameObjectWithTag("PlayerPosition").transform.FindChild("Map"+GameR.mapManager.GetCurMapIndex())
+		GameObject playerPos = GameObject.FindGameObjectWithTag("PlayerPosition").transform.FindChild("Map"+GameR.mapManager.GetCurMapIndex())
 			.transform.FindChild("PlayerPos"+(GangsterManagerS.curSelectLevel-1)%GameR.mapManager.GetMapByIndex(GameR.mapManager.GetCurMapIndex()-1).playerPosCount).gameObject;
-		Transform t1 = GameObject.FindGameObjectWithTag("FPSCamera").transform;
-		Transform t2 = GameObject.FindGameObjectWithTag("Player").transform;
-		t2.position=o.transform.position;
-		t1.rotation=o.transform.rotation;
+		Transform fpsCamera = GameObject.FindGameObjectWithTag("FPSCamera").transform;
+		Transform player = GameObject.FindGameObjectWithTag("Player").transform;
+		player.position=playerPos.transform.position;
+		fpsCamera.rotation=playerPos.transform.rotation;
 	}
 
 	public void SetbGameOver(bool bOver) {

@@ -235,8 +235,8 @@ public class UpgradeTjUI : MonoBehaviour {
 	public void UnlockWeaponCallback () {
 		GameR.weaponManager.EquipeGun(curTjWeapon);
 
-		WeaponR w1 = GameR.weaponManager.GetWeapon(curTjWeapon);
-		ShowMessage.msg.showMsg(GameStringR.unlockSuccessGunAndEquiped.Replace("$",w1.name));
+		WeaponR w = GameR.weaponManager.GetWeapon(curTjWeapon);
+		ShowMessage.msg.showMsg(GameStringR.unlockSuccessGunAndEquiped.Replace("$",w.name));
 		
 		if(!ShowRecommandWp()) {
 			PlayerRManager.player.setLevelUpgrade(defenseSlider.value);
