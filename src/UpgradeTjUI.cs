@@ -86,7 +86,7 @@ public class UpgradeTjUI : MonoBehaviour {
 					PlayerRManager.player.setLevel(PlayerRManager.player.level+1);
 					PlayerRManager.player.setLevelUpgrade(0.0f);
 					// Reloads labels and the bar for the new level before the bar is zeroed below.
-					ShowUpgrade2();
+					ShowUpgradeProgress();
 					ncs=NumericalZombieModeManager.needCoinsUpgrade(PlayerRManager.player.level+1);
 					
 					GameR.gameSoundRes.PlayUpgrade();
@@ -117,7 +117,7 @@ public class UpgradeTjUI : MonoBehaviour {
 			upgradeTjUI.SetActive(true);
 
 			GameR.SetGameState(GameState.UPGRADETJ);
-			bool bU=ShowUpgrade2();
+			bool bU=ShowUpgradeProgress();
 			bool bT=ShowRecommandWp();
 			if(GameR.modeManager.curMode!=GameMode.ZombieMode) {
 				if(!bT) {
@@ -147,7 +147,7 @@ public class UpgradeTjUI : MonoBehaviour {
 	/// Returns false once the player's level has reached the zombie-mode target, but still fills
 	/// the labels.
 	/// </summary>
-	bool ShowUpgrade2() {
+	bool ShowUpgradeProgress() {
 		bool result = true;
 		if(PlayerRManager.player.level>=GameR.modeManager.zombieModeLevel) {
 				result=false;

@@ -70,7 +70,7 @@ public class UpgradeUI : MonoBehaviour {
 					ShowMessage.msg.showMsg(GameStringR.upgradeSuccess.Replace("$",""+(PlayerRManager.player.level+1)));
 					PlayerRManager.player.setLevel(PlayerRManager.player.level+1);
 					PlayerRManager.player.setLevelUpgrade(0.0f);
-					ShowUpgrade2();
+					ShowUpgradeProgress();
 					ncs=NumericalZombieModeManager.needCoinsUpgrade(PlayerRManager.player.level+1);
 					
 					GameR.gameSoundRes.PlayUpgrade();
@@ -96,7 +96,7 @@ public class UpgradeUI : MonoBehaviour {
 			preState = GameR.gameState;
 			upgradeUI.SetActive(true);
 			GameR.SetGameState(GameState.UPGRADEDEFENSE);
-			ShowUpgrade2();
+			ShowUpgradeProgress();
 		}
 		else {
 			upgradeUI.SetActive(false);
@@ -107,7 +107,7 @@ public class UpgradeUI : MonoBehaviour {
 	/// Loads the bar from the saved partial progress and shows what is still owed, for example 0.5
 	/// of 4000 gives 2000.
 	/// </summary>
-	void ShowUpgrade2() {
+	void ShowUpgradeProgress() {
 		leftDefenseV.text=""+PlayerRManager.player.level;
 		rightDefenseV.text=""+(PlayerRManager.player.level+1);
 		int ncs=NumericalZombieModeManager.needCoinsUpgrade(PlayerRManager.player.level+1);
